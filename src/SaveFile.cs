@@ -51,13 +51,13 @@ namespace UnityExeLauncher
             string output = JsonConvert.SerializeObject(this);
             // Re-parsing only adds indentation; the content stays the same.
             output = JToken.Parse(output).ToString(Formatting.Indented);
-            System.IO.File.WriteAllText(fileName, output);
+            File.WriteAllText(fileName, output);
         }
         public void Load()
         {
             // A missing file throws. Keys absent from the file keep their defaults: zero, false,
             // the first enum member or null.
-            SaveFile data = JsonConvert.DeserializeObject<SaveFile>(System.IO.File.ReadAllText(fileName));
+            SaveFile data = JsonConvert.DeserializeObject<SaveFile>(File.ReadAllText(fileName));
             screenMode = data.screenMode;
             qualityMode = data.qualityMode;
             detailWindowMode = data.detailWindowMode;
